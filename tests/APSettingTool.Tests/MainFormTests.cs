@@ -1,11 +1,42 @@
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
 namespace APSettingTool.Tests
 {
+    /// <summary>
+    /// 起動と AP 一覧の操作（CSV読込・CSV保存・設定ファイル選択・切替・終了）
+    /// </summary>
     public class MainFormTests
     {
+        private const string Header = "IPADDR,MACADDR,APNAME,USER,PASS,FILE";
+
+        private static DataGridView Grid(Form_Main form)
+        {
+            return Ui.Get<DataGridView>(form, "dataGridView_List");
+        }
+
+        private static object Cell(Form_Main form, int row, int column)
+        {
+            return Grid(form).Rows[row].Cells[column].Value;
+        }
+
+        //CSV読込ボタンで path を読み込む
+        private static void ReadCsv(Form_Main form, string path)
+        {
+            Ui.Files.Enqueue(path);
+            Ui.Click(form, "button_CSVRead");
+        }
+
+        //2台の AP 一覧を読み込む（1台目に設定ファイル a.dat）
+        private static string ReadTwoAps(Form_Main form, string folder)
+        {
+            string file = Path.Combine(folder, "a.dat");
+            ReadCsv(form, Ui.Csv(folder, "list.csv", Header, "127.0.0.2,00:11,本社AP,root,pw," + file, "127.0.0.3,00:12,支店AP,root,pw,"));
+            return file;
+        }
+
         [Fact]
         public void StartsWithTitleCountAndModeFromIni()
         {
@@ -13,23 +44,206 @@ namespace APSettingTool.Tests
             Assert.Equal("", ConfigFile.Instance.UpdateConfigFile("SpecialMode", "1"));
             try
             {
-                Ui.Run(() =>
+                string folder = Ui.WithForm((form, f) =>
                 {
-                    using (Form_Main form = new Form_Main())
-                    {
-                        form.Show();
-                        Assert.Equal("APSettingTool Ver." + version, form.Text);
-                        Assert.Equal("AP情報：0件", Ui.Get<Label>(form, "label_Count").Text);
-                        Assert.True(Ui.Get<RadioButton>(form, "radioButton2").Checked);
-                        Assert.False(Ui.Get<RadioButton>(form, "radioButton1").Checked);
-                        Assert.Equal(new[] { Properties.Resources.MSG_SPECIALMODE_BOOT }, Ui.Shown);
-                    }
+                    Assert.Equal("APSettingTool Ver." + version, form.Text);
+                    Assert.Equal("AP情報：0件", Ui.Get<Label>(form, "label_Count").Text);
+                    Assert.True(Ui.Get<RadioButton>(form, "radioButton2").Checked);
+                    Assert.False(Ui.Get<RadioButton>(form, "radioButton1").Checked);
+                    Assert.Equal(new[] { Properties.Resources.MSG_SPECIALMODE_BOOT }, Ui.Shown);
                 });
+                Assert.Contains("APSettingTool Ver." + version + " 起動", Ui.Log(folder));
             }
             finally
             {
                 ConfigFile.Instance.UpdateConfigFile("SpecialMode", "0");
             }
+        }
+
+        [Fact]
+        public void CsvReadLoadsApListAndSkipsBadLines()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                string file = Path.Combine(folder, "a.dat");
+                ReadCsv(form, Ui.Csv(folder, "list.csv", Header,
+                    "127.0.0.2,00:11,本社AP,root,pw," + file,
+                    "#127.0.0.9,00:19,コメント,root,pw,",
+                    "＃127.0.0.9,00:19,全角コメント,root,pw,",
+                    "127.0.0.9,00:19,\"引用\"\"符\",root,pw,",
+                    "127.0.0.9,00:19,項目不足,root,pw",
+                    ",00:19,アドレス無し,root,pw,",
+                    "127.0.0.9,00:19,,root,pw,",
+                    "127.0.0.3,00:12,\"支店,AP\",admin,pw2,"));
+                Assert.Equal(2, Grid(form).Rows.Count);
+                Assert.Equal("AP情報：2件", Ui.Get<Label>(form, "label_Count").Text);
+                Assert.Equal(new object[] { "127.0.0.2", "00:11", "本社AP", "a.dat", "root", "pw", file },
+                    new[] { Cell(form, 0, 1), Cell(form, 0, 2), Cell(form, 0, 3), Cell(form, 0, 4), Cell(form, 0, 7), Cell(form, 0, 8), Cell(form, 0, 9) });
+                Assert.Equal(new object[] { "127.0.0.3", "支店,AP", "admin", "pw2", "" },
+                    new[] { Cell(form, 1, 1), Cell(form, 1, 3), Cell(form, 1, 7), Cell(form, 1, 8), Cell(form, 1, 4) });
+            });
+        }
+
+        [Fact]
+        public void CsvReadOfZequoScanAppendsOnNoAndReplacesOnYes()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                ReadTwoAps(form, folder);
+                string scan = Ui.Csv(folder, "scan.csv", "No,MODEL,MAC,IP,A,B,NAME", "1,ZEQUO-A,00:21,127.0.0.4,x,y,倉庫");
+                Ui.Answers.Enqueue(DialogResult.No);
+                ReadCsv(form, scan);
+                Assert.Equal(3, Grid(form).Rows.Count);
+                Assert.Equal(new object[] { "127.0.0.4", "00:21", "ZEQUO-A_倉庫", "root", "root" },
+                    new[] { Cell(form, 2, 1), Cell(form, 2, 2), Cell(form, 2, 3), Cell(form, 2, 7), Cell(form, 2, 8) });
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                ReadCsv(form, scan);
+                Assert.Equal(1, Grid(form).Rows.Count);
+                Assert.Equal("AP情報：1件", Ui.Get<Label>(form, "label_Count").Text);
+                Assert.Equal(new[] { Properties.Resources.MSG_CSVREAD_ASK, Properties.Resources.MSG_CSVREAD_ASK }, Ui.Shown);
+            });
+        }
+
+        [Fact]
+        public void CsvSaveWritesShiftJisListThatReadsBack()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                string file = ReadTwoAps(form, folder);
+                string saved = Path.Combine(folder, "saved.csv");
+                Ui.Files.Enqueue(saved);
+                Ui.Click(form, "button_CSVSave");
+                string header = string.Join(",", Properties.Resources.FILE_APINFO_HEADER_IPADDR, Properties.Resources.FILE_APINFO_HEADER_MACADDR,
+                    Properties.Resources.FILE_APINFO_HEADER_APNAME, Properties.Resources.FILE_APINFO_HEADER_USERNM,
+                    Properties.Resources.FILE_APINFO_HEADER_PASS, Properties.Resources.FILE_APINFO_HEADER_SETTINGFILE);
+                Assert.Equal(new[] { header, "\"127.0.0.2\",\"00:11\",\"本社AP\",\"root\",\"pw\",\"" + file + "\"", "\"127.0.0.3\",\"00:12\",\"支店AP\",\"root\",\"pw\",\"\"" },
+                    File.ReadAllLines(saved, Ui.ShiftJis));
+                ReadCsv(form, saved);
+                Assert.Equal(2, Grid(form).Rows.Count);
+                Assert.Equal(new object[] { "本社AP", "a.dat", file, "支店AP" }, new[] { Cell(form, 0, 3), Cell(form, 0, 4), Cell(form, 0, 9), Cell(form, 1, 3) });
+            });
+        }
+
+        [Fact]
+        public void JobsWarnOnEmptyGridOrNoTickedRow()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                Ui.Click(form, "button_CSVSave");
+                Ui.Click(form, "button_SetFile_AllSet");
+                Ui.Click(form, "button_Allset");
+                ReadTwoAps(form, folder);
+                Ui.Get<CheckBox>(form, "checkBox_Sel").CheckState = CheckState.Unchecked;
+                Ui.Click(form, "button_Allset");
+                Assert.Equal(new[] { Properties.Resources.MSG_CSVSAVE_ERROR, Properties.Resources.MSG_SETTING_FILE_READERR,
+                    Properties.Resources.MSG_ALLSET_READERR, Properties.Resources.MSG_ALLSET_SELECTERR }, Ui.Shown);
+            });
+        }
+
+        [Fact]
+        public void SetFileAllSetMatchesFolderFilesGivesOneFileOrCancels()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                ReadTwoAps(form, folder);
+                string settings = Directory.CreateDirectory(Path.Combine(folder, "settings")).FullName;
+                foreach (string name in new[] { "127.0.0.20.dat", "127.0.0.2.dat", "支店AP_v1.dat" })
+                {
+                    File.WriteAllText(Path.Combine(settings, name), name);
+                }
+                Directory.SetCurrentDirectory(settings);
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Answers.Enqueue(DialogResult.OK);
+                Ui.Click(form, "button_SetFile_AllSet");
+                Assert.Equal(new object[] { "127.0.0.2.dat", Path.Combine(settings, "127.0.0.2.dat"), "支店AP_v1.dat" },
+                    new[] { Cell(form, 0, 4), Cell(form, 0, 9), Cell(form, 1, 4) });
+
+                Ui.Answers.Enqueue(DialogResult.Cancel);
+                Ui.Click(form, "button_SetFile_AllSet");
+                Assert.Equal("127.0.0.2.dat", Cell(form, 0, 4));
+
+                string one = Path.Combine(settings, "127.0.0.20.dat");
+                Ui.Answers.Enqueue(DialogResult.No);
+                Ui.Files.Enqueue(one);
+                Ui.Click(form, "button_SetFile_AllSet");
+                Assert.Equal(new object[] { "127.0.0.20.dat", one, "127.0.0.20.dat", one }, new[] { Cell(form, 0, 4), Cell(form, 0, 9), Cell(form, 1, 4), Cell(form, 1, 9) });
+            });
+        }
+
+        [Fact]
+        public void SettingFilenameCheckNeedsDotUnderscoreOrEndAfterName()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                foreach (string name in new[] { "127.0.0.2.dat", "127.0.0.2_v1.dat", "設定127.0.0.2" })
+                {
+                    Assert.True((bool)Ui.Call(form, "SettingFilenameCheck", name, "127.0.0.2"), name);
+                }
+                foreach (string name in new[] { "127.0.0.20.dat", "127.0.0.3.dat" })
+                {
+                    Assert.False((bool)Ui.Call(form, "SettingFilenameCheck", name, "127.0.0.2"), name);
+                }
+            });
+        }
+
+        [Fact]
+        public void RowSelectButtonTickCellTickBoxAndSelection()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                string file = ReadTwoAps(form, folder);
+                DataGridView grid = Grid(form);
+                string chosen = Path.Combine(folder, "row.dat");
+                File.WriteAllText(chosen, "x");
+                Ui.Files.Enqueue(chosen);
+                Ui.Call(form, "dataGridView_List_CellContentClick", grid, new DataGridViewCellEventArgs(6, 1));
+                Assert.Equal(new object[] { "row.dat", chosen }, new[] { Cell(form, 1, 4), Cell(form, 1, 9) });
+
+                Ui.Call(form, "dataGridView_List_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
+                Assert.Equal(new object[] { true, false }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+                CheckBox all = Ui.Get<CheckBox>(form, "checkBox_Sel");
+                all.CheckState = CheckState.Unchecked;
+                Assert.Equal(new object[] { false, false }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+                all.CheckState = CheckState.Checked;
+                Assert.Equal(new object[] { true, true }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+
+                TextBox shown = Ui.Get<TextBox>(form, "textBox_SettingFileName");
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                Assert.Equal(chosen, shown.Text);
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Assert.Equal(file, shown.Text);
+            });
+        }
+
+        [Fact]
+        public void TogglesSwitchFileNameAndFullPathAndClearResults()
+        {
+            Ui.WithForm((form, folder) =>
+            {
+                string file = ReadTwoAps(form, folder);
+                Ui.Click(form, "SettingFileToggle");
+                Assert.Equal(new object[] { file, "a.dat" }, new[] { Cell(form, 0, 4), Cell(form, 0, 9) });
+                Ui.Call(form, "dataGridView_List_CellContentClick", Grid(form), new DataGridViewCellEventArgs(4, -1));
+                Assert.Equal(new object[] { "a.dat", file }, new[] { Cell(form, 0, 4), Cell(form, 0, 9) });
+
+                Grid(form).Rows[0].Cells[5].Value = Properties.Resources.MSG_NG;
+                Ui.Click(form, "ResultToggle");
+                Assert.Equal("", Cell(form, 0, 5));
+            });
+        }
+
+        [Fact]
+        public void ClosingWithRowsAsksAndNoKeepsWindowOpen()
+        {
+            string folder = Ui.WithForm((form, f) =>
+            {
+                ReadTwoAps(form, f);
+                Ui.Answers.Enqueue(DialogResult.No);
+                form.Close();
+                Assert.True(form.Visible);
+                Assert.Equal(new[] { Properties.Resources.MSG_END_ASK }, Ui.Shown);
+            });
+            Assert.Contains("APSettingTool終了", Ui.Log(folder));
         }
     }
 }

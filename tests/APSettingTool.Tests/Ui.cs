@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -15,8 +18,10 @@ namespace APSettingTool.Tests
     /// </summary>
     internal static class Ui
     {
+        public static readonly Encoding ShiftJis = Encoding.GetEncoding("Shift_JIS");
+
         /// <summary>
-        /// 表示されたダイアログの本文（メッセージボックス）またはタイトル
+        /// 表示されたメッセージボックスの本文
         /// </summary>
         public static readonly List<string> Shown = new List<string>();
 
@@ -24,6 +29,11 @@ namespace APSettingTool.Tests
         /// ダイアログへの答え（空なら Yes）
         /// </summary>
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+
+        /// <summary>
+        /// ファイルダイアログで選ぶパス（空ならキャンセル）
+        /// </summary>
+        public static readonly Queue<string> Files = new Queue<string>();
 
         /// <summary>
         /// body を STA スレッドで実行する。その間に開いたモーダルダイアログには Answers で答える
@@ -52,6 +62,7 @@ namespace APSettingTool.Tests
             thread.Start();
             thread.Join();
             Answers.Clear();
+            Files.Clear();
             if (error != null)
             {
                 throw new Exception(error.Message, error);
@@ -62,10 +73,85 @@ namespace APSettingTool.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
             {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Shown.Add(text != null ? (string)text.GetValue(form) : form.Text);
+                //Mono のファイルダイアログはファイル名欄に入れて開く／保存ボタンの処理を呼ぶ
+                FileDialog dialog = Get<object>(form, "owner") as FileDialog;
+                if (dialog != null && Files.Count > 0)
+                {
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
+                    Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                    continue;
+                }
+                if (dialog != null)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                    continue;
+                }
+                string text = Get<string>(form, "msgbox_text");
+                if (text != null)
+                {
+                    Shown.Add(text);
+                }
                 form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.Yes;
             }
+        }
+
+        /// <summary>
+        /// 新しい作業フォルダで Form_Main を開いて body を実行し、閉じる。作業フォルダを返す
+        /// </summary>
+        public static string WithForm(Action<Form_Main, string> body)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "APSettingTool.Tests", Guid.NewGuid().ToString())).FullName;
+            string current = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                Run(() =>
+                {
+                    Form_Main form = new Form_Main();
+                    try
+                    {
+                        form.Show();
+                        body(form, folder);
+                    }
+                    finally
+                    {
+                        Answers.Clear();
+                        form.Close();
+                        Trace.Listeners.Remove("log");
+                    }
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+            }
+            return folder;
+        }
+
+        /// <summary>
+        /// ボタンを押す
+        /// </summary>
+        public static void Click(Form_Main form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Shift_JIS の CSV を作る
+        /// </summary>
+        public static string Csv(string folder, string name, params string[] lines)
+        {
+            string path = Path.Combine(folder, name);
+            File.WriteAllLines(path, lines, ShiftJis);
+            return path;
+        }
+
+        /// <summary>
+        /// 作業フォルダのログファイル（名前は log\yyyyMMddHHmm.log）の内容
+        /// </summary>
+        public static string Log(string folder)
+        {
+            return File.ReadAllText(Directory.GetFiles(folder, "log*.log").Single());
         }
 
         /// <summary>
@@ -87,7 +173,7 @@ namespace APSettingTool.Tests
         /// </summary>
         public static object Call(object target, string name, params object[] args)
         {
-            MethodInfo method = target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+            MethodInfo method = Hierarchy(target).SelectMany(t => t.GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
                 .First(m => m.Name == name && m.GetParameters().Length == args.Length);
             try
             {
@@ -104,7 +190,17 @@ namespace APSettingTool.Tests
         /// </summary>
         public static T Get<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+            FieldInfo field = Hierarchy(target).Select(t => t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)).FirstOrDefault(f => f != null);
+            return field != null ? (T)field.GetValue(target) : default(T);
+        }
+
+        //型とその基底の型
+        private static IEnumerable<Type> Hierarchy(object target)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                yield return type;
+            }
         }
     }
 }
