@@ -10,30 +10,13 @@ namespace APSettingTool.Tests
     /// </summary>
     public class MainFormTests
     {
-        private const string Header = "IPADDR,MACADDR,APNAME,USER,PASS,FILE";
-
-        private static DataGridView Grid(Form_Main form)
-        {
-            return Ui.Get<DataGridView>(form, "dataGridView_List");
-        }
-
-        private static object Cell(Form_Main form, int row, int column)
-        {
-            return Grid(form).Rows[row].Cells[column].Value;
-        }
-
-        //CSV読込ボタンで path を読み込む
-        private static void ReadCsv(Form_Main form, string path)
-        {
-            Ui.Files.Enqueue(path);
-            Ui.Click(form, "button_CSVRead");
-        }
+        internal const string Header = "IPADDR,MACADDR,APNAME,USER,PASS,FILE";
 
         //2台の AP 一覧を読み込む（1台目に設定ファイル a.dat）
         private static string ReadTwoAps(Form_Main form, string folder)
         {
             string file = Path.Combine(folder, "a.dat");
-            ReadCsv(form, Ui.Csv(folder, "list.csv", Header, "127.0.0.2,00:11,本社AP,root,pw," + file, "127.0.0.3,00:12,支店AP,root,pw,"));
+            Ui.ReadCsv(form, Ui.Csv(folder, "list.csv", Header, "127.0.0.2,00:11,本社AP,root,pw," + file, "127.0.0.3,00:12,支店AP,root,pw,"));
             return file;
         }
 
@@ -66,7 +49,7 @@ namespace APSettingTool.Tests
             Ui.WithForm((form, folder) =>
             {
                 string file = Path.Combine(folder, "a.dat");
-                ReadCsv(form, Ui.Csv(folder, "list.csv", Header,
+                Ui.ReadCsv(form, Ui.Csv(folder, "list.csv", Header,
                     "127.0.0.2,00:11,本社AP,root,pw," + file,
                     "#127.0.0.9,00:19,コメント,root,pw,",
                     "＃127.0.0.9,00:19,全角コメント,root,pw,",
@@ -75,12 +58,12 @@ namespace APSettingTool.Tests
                     ",00:19,アドレス無し,root,pw,",
                     "127.0.0.9,00:19,,root,pw,",
                     "127.0.0.3,00:12,\"支店,AP\",admin,pw2,"));
-                Assert.Equal(2, Grid(form).Rows.Count);
+                Assert.Equal(2, Ui.Grid(form).Rows.Count);
                 Assert.Equal("AP情報：2件", Ui.Get<Label>(form, "label_Count").Text);
                 Assert.Equal(new object[] { "127.0.0.2", "00:11", "本社AP", "a.dat", "root", "pw", file },
-                    new[] { Cell(form, 0, 1), Cell(form, 0, 2), Cell(form, 0, 3), Cell(form, 0, 4), Cell(form, 0, 7), Cell(form, 0, 8), Cell(form, 0, 9) });
+                    new[] { Ui.Cell(form, 0, 1), Ui.Cell(form, 0, 2), Ui.Cell(form, 0, 3), Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 7), Ui.Cell(form, 0, 8), Ui.Cell(form, 0, 9) });
                 Assert.Equal(new object[] { "127.0.0.3", "支店,AP", "admin", "pw2", "" },
-                    new[] { Cell(form, 1, 1), Cell(form, 1, 3), Cell(form, 1, 7), Cell(form, 1, 8), Cell(form, 1, 4) });
+                    new[] { Ui.Cell(form, 1, 1), Ui.Cell(form, 1, 3), Ui.Cell(form, 1, 7), Ui.Cell(form, 1, 8), Ui.Cell(form, 1, 4) });
             });
         }
 
@@ -92,13 +75,13 @@ namespace APSettingTool.Tests
                 ReadTwoAps(form, folder);
                 string scan = Ui.Csv(folder, "scan.csv", "No,MODEL,MAC,IP,A,B,NAME", "1,ZEQUO-A,00:21,127.0.0.4,x,y,倉庫");
                 Ui.Answers.Enqueue(DialogResult.No);
-                ReadCsv(form, scan);
-                Assert.Equal(3, Grid(form).Rows.Count);
+                Ui.ReadCsv(form, scan);
+                Assert.Equal(3, Ui.Grid(form).Rows.Count);
                 Assert.Equal(new object[] { "127.0.0.4", "00:21", "ZEQUO-A_倉庫", "root", "root" },
-                    new[] { Cell(form, 2, 1), Cell(form, 2, 2), Cell(form, 2, 3), Cell(form, 2, 7), Cell(form, 2, 8) });
+                    new[] { Ui.Cell(form, 2, 1), Ui.Cell(form, 2, 2), Ui.Cell(form, 2, 3), Ui.Cell(form, 2, 7), Ui.Cell(form, 2, 8) });
                 Ui.Answers.Enqueue(DialogResult.Yes);
-                ReadCsv(form, scan);
-                Assert.Equal(1, Grid(form).Rows.Count);
+                Ui.ReadCsv(form, scan);
+                Assert.Equal(1, Ui.Grid(form).Rows.Count);
                 Assert.Equal("AP情報：1件", Ui.Get<Label>(form, "label_Count").Text);
                 Assert.Equal(new[] { Properties.Resources.MSG_CSVREAD_ASK, Properties.Resources.MSG_CSVREAD_ASK }, Ui.Shown);
             });
@@ -118,9 +101,9 @@ namespace APSettingTool.Tests
                     Properties.Resources.FILE_APINFO_HEADER_PASS, Properties.Resources.FILE_APINFO_HEADER_SETTINGFILE);
                 Assert.Equal(new[] { header, "\"127.0.0.2\",\"00:11\",\"本社AP\",\"root\",\"pw\",\"" + file + "\"", "\"127.0.0.3\",\"00:12\",\"支店AP\",\"root\",\"pw\",\"\"" },
                     File.ReadAllLines(saved, Ui.ShiftJis));
-                ReadCsv(form, saved);
-                Assert.Equal(2, Grid(form).Rows.Count);
-                Assert.Equal(new object[] { "本社AP", "a.dat", file, "支店AP" }, new[] { Cell(form, 0, 3), Cell(form, 0, 4), Cell(form, 0, 9), Cell(form, 1, 3) });
+                Ui.ReadCsv(form, saved);
+                Assert.Equal(2, Ui.Grid(form).Rows.Count);
+                Assert.Equal(new object[] { "本社AP", "a.dat", file, "支店AP" }, new[] { Ui.Cell(form, 0, 3), Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 9), Ui.Cell(form, 1, 3) });
             });
         }
 
@@ -156,17 +139,17 @@ namespace APSettingTool.Tests
                 Ui.Answers.Enqueue(DialogResult.OK);
                 Ui.Click(form, "button_SetFile_AllSet");
                 Assert.Equal(new object[] { "127.0.0.2.dat", Path.Combine(settings, "127.0.0.2.dat"), "支店AP_v1.dat" },
-                    new[] { Cell(form, 0, 4), Cell(form, 0, 9), Cell(form, 1, 4) });
+                    new[] { Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 9), Ui.Cell(form, 1, 4) });
 
                 Ui.Answers.Enqueue(DialogResult.Cancel);
                 Ui.Click(form, "button_SetFile_AllSet");
-                Assert.Equal("127.0.0.2.dat", Cell(form, 0, 4));
+                Assert.Equal("127.0.0.2.dat", Ui.Cell(form, 0, 4));
 
                 string one = Path.Combine(settings, "127.0.0.20.dat");
                 Ui.Answers.Enqueue(DialogResult.No);
                 Ui.Files.Enqueue(one);
                 Ui.Click(form, "button_SetFile_AllSet");
-                Assert.Equal(new object[] { "127.0.0.20.dat", one, "127.0.0.20.dat", one }, new[] { Cell(form, 0, 4), Cell(form, 0, 9), Cell(form, 1, 4), Cell(form, 1, 9) });
+                Assert.Equal(new object[] { "127.0.0.20.dat", one, "127.0.0.20.dat", one }, new[] { Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 9), Ui.Cell(form, 1, 4), Ui.Cell(form, 1, 9) });
             });
         }
 
@@ -192,20 +175,20 @@ namespace APSettingTool.Tests
             Ui.WithForm((form, folder) =>
             {
                 string file = ReadTwoAps(form, folder);
-                DataGridView grid = Grid(form);
+                DataGridView grid = Ui.Grid(form);
                 string chosen = Path.Combine(folder, "row.dat");
                 File.WriteAllText(chosen, "x");
                 Ui.Files.Enqueue(chosen);
                 Ui.Call(form, "dataGridView_List_CellContentClick", grid, new DataGridViewCellEventArgs(6, 1));
-                Assert.Equal(new object[] { "row.dat", chosen }, new[] { Cell(form, 1, 4), Cell(form, 1, 9) });
+                Assert.Equal(new object[] { "row.dat", chosen }, new[] { Ui.Cell(form, 1, 4), Ui.Cell(form, 1, 9) });
 
                 Ui.Call(form, "dataGridView_List_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
-                Assert.Equal(new object[] { true, false }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+                Assert.Equal(new object[] { true, false }, new[] { Ui.Cell(form, 0, 0), Ui.Cell(form, 1, 0) });
                 CheckBox all = Ui.Get<CheckBox>(form, "checkBox_Sel");
                 all.CheckState = CheckState.Unchecked;
-                Assert.Equal(new object[] { false, false }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+                Assert.Equal(new object[] { false, false }, new[] { Ui.Cell(form, 0, 0), Ui.Cell(form, 1, 0) });
                 all.CheckState = CheckState.Checked;
-                Assert.Equal(new object[] { true, true }, new[] { Cell(form, 0, 0), Cell(form, 1, 0) });
+                Assert.Equal(new object[] { true, true }, new[] { Ui.Cell(form, 0, 0), Ui.Cell(form, 1, 0) });
 
                 TextBox shown = Ui.Get<TextBox>(form, "textBox_SettingFileName");
                 grid.CurrentCell = grid.Rows[1].Cells[1];
@@ -222,13 +205,13 @@ namespace APSettingTool.Tests
             {
                 string file = ReadTwoAps(form, folder);
                 Ui.Click(form, "SettingFileToggle");
-                Assert.Equal(new object[] { file, "a.dat" }, new[] { Cell(form, 0, 4), Cell(form, 0, 9) });
-                Ui.Call(form, "dataGridView_List_CellContentClick", Grid(form), new DataGridViewCellEventArgs(4, -1));
-                Assert.Equal(new object[] { "a.dat", file }, new[] { Cell(form, 0, 4), Cell(form, 0, 9) });
+                Assert.Equal(new object[] { file, "a.dat" }, new[] { Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 9) });
+                Ui.Call(form, "dataGridView_List_CellContentClick", Ui.Grid(form), new DataGridViewCellEventArgs(4, -1));
+                Assert.Equal(new object[] { "a.dat", file }, new[] { Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 9) });
 
-                Grid(form).Rows[0].Cells[5].Value = Properties.Resources.MSG_NG;
+                Ui.Grid(form).Rows[0].Cells[5].Value = Properties.Resources.MSG_NG;
                 Ui.Click(form, "ResultToggle");
-                Assert.Equal("", Cell(form, 0, 5));
+                Assert.Equal("", Ui.Cell(form, 0, 5));
             });
         }
 

@@ -69,16 +69,31 @@ namespace APSettingTool.Tests
             }
         }
 
+        //ファイルを選んで閉じるところのファイルダイアログ
+        private static Form opening;
+
         private static void AnswerDialogs()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
             {
-                //Mono のファイルダイアログはファイル名欄に入れて開く／保存ボタンの処理を呼ぶ
+                //Mono のファイルダイアログは、選ぶファイルのフォルダを開いて読み終えてから、
+                //ファイル名欄に入れて開く／保存ボタンの処理を呼ぶ
                 FileDialog dialog = Get<object>(form, "owner") as FileDialog;
-                if (dialog != null && Files.Count > 0)
+                object view = dialog != null ? Get<object>(dialog, "mwfFileView") : null;
+                if (form == opening || view != null && Get<Thread>(Get<object>(view, "vfs"), "worker")?.IsAlive == true)
+                {
+                    continue;
+                }
+                if (view != null && Files.Count > 0 && Get<string>(view, "currentRealFolder") != Path.GetDirectoryName(Files.Peek()))
+                {
+                    Call(view, "ChangeDirectory", null, Path.GetDirectoryName(Files.Peek()));
+                    continue;
+                }
+                if (view != null && Files.Count > 0)
                 {
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
-                    Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                    opening = form;
+                    form.BeginInvoke(new Action(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
                     continue;
                 }
                 if (dialog != null)
@@ -137,6 +152,28 @@ namespace APSettingTool.Tests
         }
 
         /// <summary>
+        /// AP 一覧のグリッド
+        /// </summary>
+        public static DataGridView Grid(Form_Main form)
+        {
+            return Get<DataGridView>(form, "dataGridView_List");
+        }
+
+        public static object Cell(Form_Main form, int row, int column)
+        {
+            return Grid(form).Rows[row].Cells[column].Value;
+        }
+
+        /// <summary>
+        /// CSV読込ボタンで path を読み込む
+        /// </summary>
+        public static void ReadCsv(Form_Main form, string path)
+        {
+            Files.Enqueue(path);
+            Click(form, "button_CSVRead");
+        }
+
+        /// <summary>
         /// Shift_JIS の CSV を作る
         /// </summary>
         public static string Csv(string folder, string name, params string[] lines)
@@ -173,7 +210,7 @@ namespace APSettingTool.Tests
         /// </summary>
         public static object Call(object target, string name, params object[] args)
         {
-            MethodInfo method = Hierarchy(target).SelectMany(t => t.GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
+            MethodInfo method = Hierarchy(target).SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
                 .First(m => m.Name == name && m.GetParameters().Length == args.Length);
             try
             {

@@ -114,6 +114,7 @@ namespace APSettingTool
                 FileStream output = null;
                 byte[] buffer = new byte[5000];
                 int num = 0;
+                string resultJudge = "";
 
                 if (dataSocket != null)
                 {
@@ -122,7 +123,7 @@ namespace APSettingTool
 
                         this.ExecCmd("TYPE I" + '\r' + '\n');
 
-                        string resultJudge = this.ExecCmd("RETR " + serverFile + '\r' + '\n');
+                        resultJudge = this.ExecCmd("RETR " + serverFile + '\r' + '\n');
                         if ((resultJudge.Substring(0, 1) != "4") && (resultJudge.Substring(0, 1) != "5"))
                         {
                             output = new FileStream(clientFile, FileMode.Create);
@@ -158,7 +159,8 @@ namespace APSettingTool
                         dataSocket.Shutdown(SocketShutdown.Both);
                         dataSocket.Close();
                         dataSocket = null;
-                        if (result == "OK")
+                        //転送完了の応答(226)がRETRの応答と一緒に届いていなければ待つ
+                        if (result == "OK" && !resultJudge.Contains("\n226"))
                         {
                             this.CommandReply();
                         }
