@@ -33,16 +33,16 @@ namespace APSettingTool.Tests
             Ui.WaitUntil(() => !Ui.Get<Panel>(form, "panel_SettingState").Visible);
         }
 
-        private static string File(string folder, string name, string text)
+        private static string Write(string folder, string name, string text)
         {
             string path = Path.Combine(folder, name);
-            System.IO.File.WriteAllText(path, text, Encoding.UTF8);
+            File.WriteAllText(path, text, Encoding.UTF8);
             return path;
         }
 
         private string Received(int ap, string name)
         {
-            return System.IO.File.ReadAllText(Path.Combine(aps.Folders[ap], name), Encoding.UTF8);
+            return File.ReadAllText(Path.Combine(aps.Folders[ap], name), Encoding.UTF8);
         }
 
         private static string NgMessage(string message, int ok, int ng)
@@ -55,8 +55,8 @@ namespace APSettingTool.Tests
         {
             string log = Ui.WithForm((form, folder) =>
             {
-                Ui.ReadCsv(form, Ui.Csv(folder, "aps.csv", MainFormTests.Header, "127.0.0.2,00:11,AP2,root,pw," + File(folder, "ap2.dat", "設定2\n"),
-                    "127.0.0.3,00:12,AP3,root,pw," + File(folder, "ap3.dat", "設定3\n"), "127.0.0.2,00:13,未選択AP,root,pw,"));
+                Ui.ReadCsv(form, Ui.Csv(folder, "aps.csv", MainFormTests.Header, "127.0.0.2,00:11,AP2,root,pw," + Write(folder, "ap2.dat", "設定2\n"),
+                    "127.0.0.3,00:12,AP3,root,pw," + Write(folder, "ap3.dat", "設定3\n"), "127.0.0.2,00:13,未選択AP,root,pw,"));
                 Transfer(form, "button_Allset");
                 Assert.Equal("設定2\n", Received(0, Constant.PUT_SETTING_FILE));
                 Assert.Equal("設定3\n", Received(1, Constant.PUT_SETTING_FILE));
@@ -76,12 +76,12 @@ namespace APSettingTool.Tests
             {
                 ReadAps(form, folder);
                 Ui.Click(form, "button_FWsend");
-                string fw = File(folder, "fw.bin", "FW 1.2");
+                string fw = Write(folder, "fw.bin", "FW 1.2");
                 Ui.Files.Enqueue(fw);
                 Ui.Click(form, "button_FWSelect");
-                System.IO.File.Move(fw, fw + ".old");
+                File.Move(fw, fw + ".old");
                 Ui.Click(form, "button_FWsend");
-                System.IO.File.Move(fw + ".old", fw);
+                File.Move(fw + ".old", fw);
                 Transfer(form, "button_FWsend");
                 Assert.Equal("FW 1.2", Received(0, Constant.FW_FILE));
                 Assert.Equal("FW 1.2", Received(1, Constant.FW_FILE));
@@ -99,8 +99,8 @@ namespace APSettingTool.Tests
                 Ui.WithForm((form, folder) =>
                 {
                     ReadAps(form, folder);
-                    files[0] = File(folder, "sp.conf", "臨時");
-                    files[1] = File(folder, "restore.conf", "復帰");
+                    files[0] = Write(folder, "sp.conf", "臨時");
+                    files[1] = Write(folder, "restore.conf", "復帰");
                     Ui.Files.Enqueue(files[0]);
                     Ui.Click(form, "button_Special_FileSel");
                     Ui.Files.Enqueue(files[1]);
@@ -136,13 +136,13 @@ namespace APSettingTool.Tests
         {
             Ui.WithForm((form, folder) =>
             {
-                System.IO.File.Delete(Path.Combine(aps.Folders[1], Constant.PUT_SETTING_FILE));
+                File.Delete(Path.Combine(aps.Folders[1], Constant.PUT_SETTING_FILE));
                 ReadAps(form, folder, "127.0.0.9,00:19,AP9,root,pw,");
                 Ui.Answers.Enqueue(DialogResult.OK);
                 Ui.Answers.Enqueue(DialogResult.Yes);
                 Transfer(form, "button_SettingSave");
-                Assert.Equal("127.0.0.3\n", System.IO.File.ReadAllText(folder + "\\127.0.0.3.dat"));
-                Assert.False(System.IO.File.Exists(folder + "\\127.0.0.9.dat"));
+                Assert.Equal("127.0.0.3\n", File.ReadAllText(folder + "\\127.0.0.3.dat"));
+                Assert.False(File.Exists(folder + "\\127.0.0.9.dat"));
                 Assert.Equal(new object[] { Properties.Resources.MSG_OK, Properties.Resources.MSG_OK, Properties.Resources.MSG_NG }, new[] { Ui.Cell(form, 0, 5), Ui.Cell(form, 1, 5), Ui.Cell(form, 2, 5) });
 
                 Ui.Get<CheckBox>(form, "checkBox_Sel").CheckState = CheckState.Unchecked;
@@ -150,7 +150,7 @@ namespace APSettingTool.Tests
                 Ui.Answers.Enqueue(DialogResult.OK);
                 Ui.Answers.Enqueue(DialogResult.No);
                 Transfer(form, "button_SettingSave");
-                Assert.Equal("127.0.0.3\n", System.IO.File.ReadAllText(folder + "\\AP3.dat"));
+                Assert.Equal("127.0.0.3\n", File.ReadAllText(folder + "\\AP3.dat"));
                 Assert.Equal(new[] { Properties.Resources.MSG_SAVE_SETTING_ASK, NgMessage(Properties.Resources.MSG_FTP_GET_NG, 2, 1) }, Ui.Shown.GetRange(0, 2));
             });
         }
@@ -160,14 +160,14 @@ namespace APSettingTool.Tests
         {
             Ui.WithForm((form, folder) =>
             {
-                System.IO.File.Delete(Path.Combine(aps.Folders[1], Constant.PUT_SETTING_FILE));
+                File.Delete(Path.Combine(aps.Folders[1], Constant.PUT_SETTING_FILE));
                 ReadAps(form, folder);
                 Ui.Call(form, "dataGridView_List_CellContentClick", Ui.Grid(form), new DataGridViewCellEventArgs(0, 0));
                 string saved = Path.Combine(folder, "base.conf");
                 Ui.Files.Enqueue(saved);
                 Ui.Call(form, "button_BaseSettingSave_Click", null, System.EventArgs.Empty);
                 Ui.WaitUntil(() => !Ui.Get<Panel>(form, "panel_SettingState").Visible);
-                Assert.Equal("127.0.0.3\n", System.IO.File.ReadAllText(saved));
+                Assert.Equal("127.0.0.3\n", File.ReadAllText(saved));
                 Assert.Equal(new[] { Properties.Resources.MSG_FTP_GET_OK }, Ui.Shown);
             });
         }
@@ -182,8 +182,8 @@ namespace APSettingTool.Tests
             suc.Upload(new SettingUploadParam { enable = true, functionkind = Constant.FUNCTIONKIND.PUT_SETTING, settingfile = file, ipaddress = "127.0.0.2", user = "root", pass = "wrong", fname = "wrong.conf" });
             suc.Download(new SettingUploadParam { enable = true, functionkind = Constant.FUNCTIONKIND.GET_SETTING, ipaddress = "127.0.0.2", user = "root", pass = "pw", fname = "none.conf", savefname = file + ".dat" });
             Assert.Equal(new[] { Properties.Resources.MSG_NG, Properties.Resources.MSG_NG }, results);
-            Assert.False(System.IO.File.Exists(Path.Combine(aps.Folders[0], "wrong.conf")));
-            Assert.False(System.IO.File.Exists(file + ".dat"));
+            Assert.False(File.Exists(Path.Combine(aps.Folders[0], "wrong.conf")));
+            Assert.False(File.Exists(file + ".dat"));
         }
     }
 }
