@@ -24,13 +24,14 @@ namespace APSettingTool.Tests
         public ApStandIns()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs", "ap_ftp.py")))
+            string script;
+            while (!File.Exists(script = Path.Combine(root, "stubs", "ap_ftp.py")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             }
-            Folders = Addresses.Select(a => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "APSettingTool.Tests", a + "-" + Guid.NewGuid())).FullName).ToArray();
+            Folders = Addresses.Select(a => Ui.NewFolder(a + "-")).ToArray();
             processes = Addresses.Select((address, i) => Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                string.Format("\"{0}\" {1} root pw \"{2}\"", Path.Combine(root, "stubs", "ap_ftp.py"), address, Folders[i])) { UseShellExecute = false })).ToArray();
+                string.Format("\"{0}\" {1} root pw \"{2}\"", script, address, Folders[i])) { UseShellExecute = false })).ToArray();
             foreach (string address in Addresses)
             {
                 WaitForPort(address);

@@ -26,10 +26,16 @@ namespace APSettingTool.Tests
             Ui.ReadCsv(form, Ui.Csv(folder, "aps.csv", lines.ToArray()));
         }
 
-        //転送の終わり（進捗パネルが消える）まで待つ
+        //ボタンを押して転送の終わりまで待つ
         private static void Transfer(Form_Main form, string button)
         {
             Ui.Click(form, button);
+            WaitForTransfer(form);
+        }
+
+        //転送の終わり（進捗パネルが消える）まで待つ
+        private static void WaitForTransfer(Form_Main form)
+        {
             Ui.WaitUntil(() => !Ui.Get<Panel>(form, "panel_SettingState").Visible);
         }
 
@@ -166,7 +172,7 @@ namespace APSettingTool.Tests
                 string saved = Path.Combine(folder, "base.conf");
                 Ui.Files.Enqueue(saved);
                 Ui.Call(form, "button_BaseSettingSave_Click", null, System.EventArgs.Empty);
-                Ui.WaitUntil(() => !Ui.Get<Panel>(form, "panel_SettingState").Visible);
+                WaitForTransfer(form);
                 Assert.Equal("127.0.0.3\n", File.ReadAllText(saved));
                 Assert.Equal(new[] { Properties.Resources.MSG_FTP_GET_OK }, Ui.Shown);
             });

@@ -76,29 +76,10 @@ namespace APSettingTool.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
             {
-                //Mono のファイルダイアログは、選ぶファイルのフォルダを開いて読み終えてから、
-                //ファイル名欄に入れて開く／保存ボタンの処理を呼ぶ
                 FileDialog dialog = Get<object>(form, "owner") as FileDialog;
-                object view = dialog != null ? Get<object>(dialog, "mwfFileView") : null;
-                if (form == opening || view != null && Get<Thread>(Get<object>(view, "vfs"), "worker")?.IsAlive == true)
-                {
-                    continue;
-                }
-                if (view != null && Files.Count > 0 && Get<string>(view, "currentRealFolder") != Path.GetDirectoryName(Files.Peek()))
-                {
-                    Call(view, "ChangeDirectory", null, Path.GetDirectoryName(Files.Peek()));
-                    continue;
-                }
-                if (view != null && Files.Count > 0)
-                {
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
-                    opening = form;
-                    form.BeginInvoke(new Action(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
-                    continue;
-                }
                 if (dialog != null)
                 {
-                    form.DialogResult = DialogResult.Cancel;
+                    AnswerFileDialog(form, dialog);
                     continue;
                 }
                 string text = Get<string>(form, "msgbox_text");
@@ -110,12 +91,45 @@ namespace APSettingTool.Tests
             }
         }
 
+        //Mono のファイルダイアログは、選ぶファイルのフォルダを開いて読み終えてから、
+        //ファイル名欄に入れて開く／保存ボタンの処理を呼ぶ（選ぶファイルが無ければキャンセル）
+        private static void AnswerFileDialog(Form form, FileDialog dialog)
+        {
+            object view = Get<object>(dialog, "mwfFileView");
+            if (form == opening || Get<Thread>(Get<object>(view, "vfs"), "worker")?.IsAlive == true)
+            {
+                return;
+            }
+            if (Files.Count == 0)
+            {
+                form.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            string folder = Path.GetDirectoryName(Files.Peek());
+            if (Get<string>(view, "currentRealFolder") != folder)
+            {
+                Call(view, "ChangeDirectory", null, folder);
+                return;
+            }
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = Files.Dequeue();
+            opening = form;
+            form.BeginInvoke(new Action(() => Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty)));
+        }
+
+        /// <summary>
+        /// テスト用の新しいフォルダ
+        /// </summary>
+        public static string NewFolder(string name)
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "APSettingTool.Tests", name + Guid.NewGuid())).FullName;
+        }
+
         /// <summary>
         /// 新しい作業フォルダで Form_Main を開いて body を実行し、閉じる。作業フォルダを返す
         /// </summary>
         public static string WithForm(Action<Form_Main, string> body)
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "APSettingTool.Tests", Guid.NewGuid().ToString())).FullName;
+            string folder = NewFolder("");
             string current = Environment.CurrentDirectory;
             Environment.CurrentDirectory = folder;
             try
