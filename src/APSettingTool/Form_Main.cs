@@ -125,9 +125,10 @@ namespace APSettingTool {
                     this.Update();
                     Cursor crs = this.Cursor;
                     this.Cursor = Cursors.WaitCursor;
+                    TextFieldParser csvparser = null;
                     try {
                         //csv reading
-                        TextFieldParser csvparser = new TextFieldParser(of.FileName,Encoding.GetEncoding("Shift_JIS"));
+                        csvparser = new TextFieldParser(of.FileName,Encoding.GetEncoding("Shift_JIS"));
                         csvparser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
                         csvparser.SetDelimiters(",");
                         //カンマ区切りファイル内容スキャン
@@ -211,6 +212,10 @@ namespace APSettingTool {
                         csvparser = null;
                     }
                     catch (Exception ex){
+                        //読込途中のエラーでもファイルを閉じる
+                        if(csvparser != null) {
+                            csvparser.Close();
+                        }
                         //エラー内容表示
                         MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
@@ -998,7 +1003,8 @@ namespace APSettingTool {
             try
             {
                 int i = fname.IndexOf(apinfo);
-                if(i >= 0)
+                //前に英数字が続くときは別のAPのIPアドレス・名前の一部（例：192.168.1.1 の中の 2.168.1.1）
+                if(i == 0 || (i > 0 && !char.IsLetterOrDigit(fname[i - 1])))
                 {
                     if(fname.Contains(apinfo + ".") == true ||
                         fname.Contains(apinfo + "_") == true ||

@@ -24,7 +24,10 @@ namespace APSettingTool.Tests
         public void StartsWithTitleCountAndModeFromIni()
         {
             string version = FileVersionInfo.GetVersionInfo(typeof(Form_Main).Assembly.Location).FileVersion;
+            //数値でない値は ini に書かず、後の更新も通す
+            Assert.NotEqual("", ConfigFile.Instance.UpdateConfigFile("ThreadNum", "x"));
             Assert.Equal("", ConfigFile.Instance.UpdateConfigFile("SpecialMode", "1"));
+            Assert.Contains("ThreadNum=" + ConfigFile.Instance.ThreadNum, File.ReadAllLines(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, Properties.Resources.CONFIG_FILENAME)));
             try
             {
                 string folder = Ui.WithForm((form, f) =>
@@ -128,9 +131,10 @@ namespace APSettingTool.Tests
         {
             Ui.WithForm((form, folder) =>
             {
-                ReadTwoAps(form, folder);
+                //「本社AP」は「新本社AP」のファイル名の後ろの部分
+                Ui.ReadCsv(form, Ui.Csv(folder, "list.csv", Header, "127.0.0.2,00:11,本社AP,root,pw,", "127.0.0.3,00:12,新本社AP,root,pw,"));
                 string settings = Directory.CreateDirectory(Path.Combine(folder, "settings")).FullName;
-                foreach (string name in new[] { "127.0.0.20.dat", "127.0.0.2.dat", "支店AP_v1.dat" })
+                foreach (string name in new[] { "127.0.0.20.dat", "127.0.0.2.dat", "新本社AP_v1.dat" })
                 {
                     File.WriteAllText(Path.Combine(settings, name), name);
                 }
@@ -138,7 +142,7 @@ namespace APSettingTool.Tests
                 Ui.Answers.Enqueue(DialogResult.Yes);
                 Ui.Answers.Enqueue(DialogResult.OK);
                 Ui.Click(form, "button_SetFile_AllSet");
-                Assert.Equal(new object[] { "127.0.0.2.dat", Path.Combine(settings, "127.0.0.2.dat"), "支店AP_v1.dat" },
+                Assert.Equal(new object[] { "127.0.0.2.dat", Path.Combine(settings, "127.0.0.2.dat"), "新本社AP_v1.dat" },
                     new[] { Ui.Cell(form, 0, 4), Ui.Cell(form, 0, 9), Ui.Cell(form, 1, 4) });
 
                 Ui.Answers.Enqueue(DialogResult.Cancel);
@@ -158,11 +162,11 @@ namespace APSettingTool.Tests
         {
             Ui.WithForm((form, folder) =>
             {
-                foreach (string name in new[] { "127.0.0.2.dat", "127.0.0.2_v1.dat", "設定127.0.0.2" })
+                foreach (string name in new[] { "127.0.0.2.dat", "127.0.0.2_v1.dat", "設定_127.0.0.2" })
                 {
                     Assert.True((bool)Ui.Call(form, "SettingFilenameCheck", name, "127.0.0.2"), name);
                 }
-                foreach (string name in new[] { "127.0.0.20.dat", "127.0.0.3.dat" })
+                foreach (string name in new[] { "127.0.0.20.dat", "127.0.0.3.dat", "1127.0.0.2.dat" })
                 {
                     Assert.False((bool)Ui.Call(form, "SettingFilenameCheck", name, "127.0.0.2"), name);
                 }

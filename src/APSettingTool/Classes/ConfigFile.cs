@@ -36,6 +36,7 @@ namespace APSettingTool
         /// <returns>成功時は ""、失敗時はエラーメッセージ</returns>
         public string UpdateConfigFile(string key, string value)
         {
+            List<string> before = new List<string>(lines);
             try
             {
                 int i = lines.FindIndex(line => line.StartsWith(key + "="));
@@ -47,11 +48,16 @@ namespace APSettingTool
                 {
                     lines.Add(key + "=" + value);
                 }
-                File.WriteAllLines(filename, lines);
+                //反映できる値だけを書き込む
                 Apply();
+                File.WriteAllLines(filename, lines);
             }
             catch (Exception ex)
             {
+                //失敗したら元の行と項目に戻す
+                lines.Clear();
+                lines.AddRange(before);
+                Apply();
                 return ex.Message;
             }
             return "";
