@@ -642,7 +642,7 @@ namespace APSettingTool
 			this.Text = "APSettingTool";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Main_FormClosing);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Main_FormClosed);
-			this.Load += new System.EventHandler(this.Form_Main1_Load);
+			this.Load += new System.EventHandler(this.Form_Main_Load);
 			((System.ComponentModel.ISupportInitialize)(this.dataGridView_List)).EndInit();
 			this.groupBox_Special.ResumeLayout(false);
 			this.groupBox_Special.PerformLayout();

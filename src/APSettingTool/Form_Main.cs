@@ -888,7 +888,7 @@ namespace APSettingTool {
             Invoke(upd,e);
         }
 
-        private void Form_Main1_Load(object sender, EventArgs e) {
+        private void Form_Main_Load(object sender, EventArgs e) {
             //initファイル読込
             textBox_SpecialModeFile.Text = ConfigFile.Instance.SpecialFile;
             textBox_SpecialModeRestore.Text = ConfigFile.Instance.RestoreFile;

@@ -338,16 +338,13 @@ namespace APSettingTool
         /// </summary>
         private void CommandReply()
         {
-            string response = string.Empty;
-            int bytes = 0;
             byte[] buffer = new byte[1024];
 
             //待ち合わせ
             do
             {
                 buffer.Initialize();
-                bytes = this.mClientSocket.Receive(buffer);
-                System.Text.Encoding.ASCII.GetString(buffer, 0, bytes);
+                this.mClientSocket.Receive(buffer);
             } while (this.mClientSocket.Available != 0);
         }
 
